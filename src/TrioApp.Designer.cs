@@ -243,7 +243,7 @@ namespace TrioAlignment
 			// BackB
 			//
 			this.BackB.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.BackB.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.BackB.Font = new System.Drawing.Font("Microsoft Sans Serif", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.BackB.Location = new System.Drawing.Point(680, 610);
 			this.BackB.Name = "BackB";
 			this.BackB.Size = new System.Drawing.Size(100, 34);

@@ -601,6 +601,11 @@ namespace TrioAlignment
 		//BACK Button General
 		private void BackB_Click(object sender, EventArgs e)
 		{
+			//Stop the timers of a game left for the menu
+			if (MachineTimer != null) MachineTimer.Stop();
+			if (PlayerTimer != null) PlayerTimer.Stop();
+			if (GameTimer != null) GameTimer.Stop();
+
 			//Removes all the controls
 			Controls.Clear();
 

@@ -327,8 +327,9 @@ namespace TrioAlignment
 			{
 				if (GameCtrl.Machine_Win())
 				{
-					
+					GameMelo2.controls.play();
 					UpdateGame();
+					GameMelo2.controls.stop();
 					return;
 				}
 			}else if (CountTokens == 5)
@@ -505,6 +506,9 @@ namespace TrioAlignment
 		private void UpdateGame()
 		{
 			MachineTimer.Stop();
+			// The person's countdown starts from full in the next round, whoever ended this one.
+			PlayerTimer.Stop();
+			Chrono = 60;
 			if (Hand == -1)
 			{
 			

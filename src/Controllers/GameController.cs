@@ -41,14 +41,13 @@ namespace TrioAlignment.Controllers
 		//Token placed by the user
 		public void Add_User_Point(int row, int column)
 		{
-			Table[row, column] = User;
+			Play(new int[] { row, column }, User);
 		}
 
 		//Token moved by the user
 		public void Set_User_Point(int fromRow, int fromColumn, int toRow, int toColumn)
 		{
-			Table[fromRow, fromColumn] = Empty;
-			Table[toRow, toColumn] = User;
+			Play(new int[] { fromRow, fromColumn, toRow, toColumn }, User);
 		}
 
 		//Determines if a line of the table joins the two points

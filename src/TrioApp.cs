@@ -167,6 +167,7 @@ namespace TrioAlignment
 			Button s = (Button)sender;
 
 			//check if it is the player who had the hand
+			if (Hand == 0) return;
 			if (TempTabIndex == -1)
 			{
 				// Images are compared by reference, which works because cells are given the very
@@ -242,6 +243,9 @@ namespace TrioAlignment
 			Button input = (Button)sender;
 			int i = input.TabIndex / TableSize;
 			int j = input.TabIndex % TableSize;
+
+			//the person places only once the machine has handed over
+			if (Hand == 0) return;
 
 			//if the place is empty
 			if (Grid[i, j].Image == null)
@@ -410,6 +414,11 @@ namespace TrioAlignment
 			GameTimer = new Timer();
 			GameTimer.Interval = 60000;
 			GameTimer.Tick += ShowTimer;
+
+			//A new game starts with a full countdown and no minute elapsed
+			Chrono = 60;
+			Time = 0;
+			TimerL.Text = "0";
 
 			//Inizizae the game process
 			GameCtrl.Initialize_Game();
@@ -657,6 +666,7 @@ namespace TrioAlignment
             e.Graphics.DrawLine(blackPen, y, x, x, y);
             e.Graphics.DrawLine(blackPen, x, middle, y, middle);
            e.Graphics.DrawLine(blackPen, middle, x, middle, y);
+            blackPen.Dispose();
         }
 
 		//Restore the table
@@ -691,6 +701,8 @@ namespace TrioAlignment
 			// sit on the lines drawn at 220, 400 and 580 in DrawLines.
 			int itemSpacing = 120;
 			BoxSize = 60;
+			//Release the buttons of a previous table
+			if (Grid != null) foreach (Button old in Grid) old.Dispose();
 			Grid = new Button[TableSize, TableSize];
 			for (int i = 0; i < TableSize; i++)
 			{

@@ -197,6 +197,9 @@ namespace TrioAlignment.Tests
 				Assert.Equal("Put the token in the empty box", Get<Label>(app, "Report").Text);
 				Cell(app, 1, 1).PerformClick();
 				Assert.Equal(1, Owner(app, 1, 1));
+				// A click during the machine's delay places nothing.
+				Cell(app, 2, 2).PerformClick();
+				Assert.Equal(-1, Owner(app, 2, 2));
 				Tick(app, "MachineTimer");
 				Assert.Equal(0, Owner(app, 0, 1));
 			}
@@ -230,7 +233,10 @@ namespace TrioAlignment.Tests
 				Assert.StartsWith("Put the token in the empty box.", report.Text);
 				Cell(app, 1, 1).PerformClick();
 				Cell(app, 2, 2).PerformClick();
-				Assert.Equal(new[] { -1, 1 }, new[] { Owner(app, 1, 1), Owner(app, 2, 2) });
+				// The machine's tokens can't be taken during its delay.
+				Cell(app, 0, 0).PerformClick();
+				Cell(app, 1, 1).PerformClick();
+				Assert.Equal(new[] { 0, -1, 1 }, new[] { Owner(app, 0, 0), Owner(app, 1, 1), Owner(app, 2, 2) });
 			}
 		}
 
@@ -295,13 +301,17 @@ namespace TrioAlignment.Tests
 		}
 
 		[Fact]
-		public void Restart_ResetsTheScores()
+		public void Restart_ResetsTheScoresAndTheClocks()
 		{
 			using (TrioApp app = Play())
 			{
 				Set(app, "Time", 14);
 				Answer(() => Tick(app, "GameTimer"));
+				Tick(app, "MachineTimer");
+				Tick(app, "PlayerTimer");
+				Tick(app, "GameTimer");
 				Click(app, "RestartB");
+				Assert.Equal(new[] { 60, 0 }, new[] { Get<int>(app, "Chrono"), Get<int>(app, "Time") });
 				Assert.Equal("Machine: 0 , Person: 0", Scores(app));
 				Assert.All(Get<Button[,]>(app, "Grid").Cast<Button>(), cell => Assert.Null(cell.Image));
 			}

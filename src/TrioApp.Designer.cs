@@ -272,7 +272,7 @@ namespace TrioAlignment
 			this.SettingB.Size = new System.Drawing.Size(272, 42);
 			this.SettingB.TabIndex = 13;
 			this.SettingB.UseVisualStyleBackColor = true;
-			this.SettingB.Click += new System.EventHandler(this.Settingb_Click);
+			this.SettingB.Click += new System.EventHandler(this.SettingB_Click);
 
 			//
 			// TrioApp

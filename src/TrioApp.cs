@@ -79,7 +79,7 @@ namespace TrioAlignment
 		private WMPLib.WindowsMediaPlayer GameMelo;
         private WMPLib.WindowsMediaPlayer GameMelo2;
         private WMPLib.WindowsMediaPlayer GameMeloNotice;
-        private WMPLib.WindowsMediaPlayer GameMeloTouoch;
+        private WMPLib.WindowsMediaPlayer GameMeloTouch;
 		#endregion
 
 		public TrioApp()
@@ -97,16 +97,16 @@ namespace TrioAlignment
 			GameMelo = new WMPLib.WindowsMediaPlayer();
 			GameMelo2 = new WMPLib.WindowsMediaPlayer();
 			GameMeloNotice = new WMPLib.WindowsMediaPlayer();
-			GameMeloTouoch = new WMPLib.WindowsMediaPlayer();
+			GameMeloTouch = new WMPLib.WindowsMediaPlayer();
 
-			GameMeloTouoch.URL = "GameMeloNotice2.mp3";
+			GameMeloTouch.URL = "GameMeloNotice2.mp3";
 			GameMeloNotice.URL = "GameMeloNotice3.mp3";
 			GameMelo2.URL = "GameMeloNotice.mp3";
 			GameMelo.URL = "GameMelo3.mp3";
 
 			// Setting URL starts playback by default, so each player is stopped until its sound is
 			// needed.
-			GameMeloTouoch.controls.stop();
+			GameMeloTouch.controls.stop();
 			GameMeloNotice.controls.stop();
 			GameMelo.controls.stop();
 			GameMelo2.controls.stop();
@@ -218,7 +218,7 @@ namespace TrioAlignment
 							// Hand still points to.
 							Hand = 1 - Hand;
 							Chrono = 60;
-							GameMeloTouoch.controls.play();
+							GameMeloTouch.controls.play();
 						}
 					}
 					else
@@ -306,7 +306,7 @@ namespace TrioAlignment
 				Controls.Remove(ChronoL);
 				Hand = 1 - Hand;
 				Chrono = 60;
-				GameMeloTouoch.controls.play();
+				GameMeloTouch.controls.play();
 			}
 			else
 			{
@@ -365,7 +365,7 @@ namespace TrioAlignment
 			// full.
 			PlayerTimer.Start();
 			Controls.Add(ChronoL);
-			GameMeloTouoch.controls.play();
+			GameMeloTouch.controls.play();
 		}
 		private void Machine_Moves_Token(object sender, EventArgs e)
 		{
@@ -388,7 +388,7 @@ namespace TrioAlignment
 				Hand = 1 - Hand;
 				PlayerTimer.Start();
 				Controls.Add(ChronoL);
-				GameMeloTouoch.controls.play();
+				GameMeloTouch.controls.play();
 			}
 		}
 
@@ -533,7 +533,7 @@ namespace TrioAlignment
 			}
 
 			GameCtrl.Initialize_Game();
-			ReitializeTable();
+			ReinitializeTable();
 
 			Hand = 0;
 			TempTabIndex = -1;
@@ -599,7 +599,7 @@ namespace TrioAlignment
 		}
 
 		//Settings the application
-		private void Settingb_Click(object sender, EventArgs e)
+		private void SettingB_Click(object sender, EventArgs e)
 		{
 			
 			//Removes all the controls
@@ -670,7 +670,7 @@ namespace TrioAlignment
         }
 
 		//Restore the table
-		private void ReitializeTable()
+		private void ReinitializeTable()
 		{
 
 			//Start the tables image to zero

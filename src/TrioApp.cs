@@ -189,17 +189,17 @@ namespace TrioAlignment
 					Report.Text = "";
 					// TabIndex holds row * TableSize + column; with TableSize 3, TabIndex 5 gives
 					// row 1, column 2.
-					int index = TempTabIndex / TableSize;
-					int index2 = TempTabIndex % TableSize;
-					int index3 = s.TabIndex / TableSize;
-					int index4 = s.TabIndex % TableSize;
+					int fromRow = TempTabIndex / TableSize;
+					int fromColumn = TempTabIndex % TableSize;
+					int toRow = s.TabIndex / TableSize;
+					int toColumn = s.TabIndex % TableSize;
 
-					if (GameCtrl.Adjacents(index, index2, index3, index4))
+					if (GameCtrl.Adjacents(fromRow, fromColumn, toRow, toColumn))
 					{
 						PlayerTimer.Stop();
-						GameCtrl.Set_User_Point(index, index2, index3, index4);
-						s.Image = Grid[index, index2].Image;
-						Grid[index, index2].Image = null;
+						GameCtrl.Set_User_Point(fromRow, fromColumn, toRow, toColumn);
+						s.Image = Grid[fromRow, fromColumn].Image;
+						Grid[fromRow, fromColumn].Image = null;
 						TempTabIndex = -1;
 						MachineTimer.Start();
 
@@ -321,9 +321,9 @@ namespace TrioAlignment
             // Stopping first makes the machine act once per start; the timer is started again only
             // after the person's next action.
             MachineTimer.Stop();
-            int[] table = GameCtrl.Machine_Puts_Token();
+            int[] point = GameCtrl.Machine_Puts_Token();
 			
-            Grid[table[0], table[1]].Image = TokensImages[Hand];
+            Grid[point[0], point[1]].Image = TokensImages[Hand];
 
             CountTokens += 1;
 
@@ -370,11 +370,11 @@ namespace TrioAlignment
 		private void Machine_Moves_Token(object sender, EventArgs e)
 		{
 			MachineTimer.Stop();
-			int[] table = GameCtrl.Machine_Moves_Token();
+			int[] move = GameCtrl.Machine_Moves_Token();
 
-			// table holds the source row and column, then the destination row and column.
-			Grid[table[2], table[3]].Image = Grid[table[0], table[1]].Image;
-			Grid[table[0], table[1]].Image = null;
+			// move holds the source row and column, then the destination row and column.
+			Grid[move[2], move[3]].Image = Grid[move[0], move[1]].Image;
+			Grid[move[0], move[1]].Image = null;
 			
 			
 			if (GameCtrl.Machine_Win())
@@ -655,17 +655,17 @@ namespace TrioAlignment
 
             // The board is a 360-pixel square from 220 to 580, with both diagonals and both
             // midlines through 400.
-            int x = 220;
-            int y = 580;
+            int first = 220;
+            int last = 580;
             int middle = 400;
 
-            int s = 360;
+            int side = 360;
 
-            e.Graphics.DrawRectangle(blackPen, x, x, s, s);
-            e.Graphics.DrawLine(blackPen, x, x, y, y);
-            e.Graphics.DrawLine(blackPen, y, x, x, y);
-            e.Graphics.DrawLine(blackPen, x, middle, y, middle);
-           e.Graphics.DrawLine(blackPen, middle, x, middle, y);
+            e.Graphics.DrawRectangle(blackPen, first, first, side, side);
+            e.Graphics.DrawLine(blackPen, first, first, last, last);
+            e.Graphics.DrawLine(blackPen, last, first, first, last);
+            e.Graphics.DrawLine(blackPen, first, middle, last, middle);
+           e.Graphics.DrawLine(blackPen, middle, first, middle, last);
             blackPen.Dispose();
         }
 

@@ -84,7 +84,7 @@ namespace TrioAlignment
 
 		public TrioApp()
 		{
-			Chrono = 60; ;
+			Chrono = 60;
 			GameCtrl = new GameController();
 			// The board is TableSize by TableSize buttons, sized from the controller so both agree
 			// on cell indices.
